@@ -17,9 +17,7 @@ public class Gun : MonoBehaviour {
 		// Orbits the gun around a fixed point at height 3 instead of spinning in place.
 		transform.RotateAround(new Vector3(0, 3, 0), Vector3.up, horizontalMove);
 	}
-	void FixedUpdate(){ // we use this for the bullet
-		// GetButtonDown is read in FixedUpdate, so a click that falls between physics steps can be
-		// missed.
+	void Update(){ // we use this for the bullet
 		if (Input.GetButtonDown("Fire1")) { // if the left mouse button is pressed
 		GameObject p = Instantiate(BulletPrefab, transform.position, transform.rotation) as GameObject; //bullet is now a game object
 		// Force is along the bullet's own forward axis, matching the gun's aim.
