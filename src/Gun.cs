@@ -19,9 +19,9 @@ public class Gun : MonoBehaviour {
 	}
 	void Update(){ // we use this for the bullet
 		if (Input.GetButtonDown("Fire1")) { // if the left mouse button is pressed
-		GameObject p = Instantiate(BulletPrefab, transform.position, transform.rotation) as GameObject; //bullet is now a game object
+		GameObject bullet = Instantiate(BulletPrefab, transform.position, transform.rotation) as GameObject; //bullet is now a game object
 		// Force is along the bullet's own forward axis, matching the gun's aim.
-		p.rigidbody.AddRelativeForce (new Vector3 (0, 0, speed)); // bullet is projected on a certain force
+		bullet.rigidbody.AddRelativeForce (new Vector3 (0, 0, speed)); // bullet is projected on a certain force
 		}
 	}
 }
